@@ -2,7 +2,6 @@
 // lines "Class Property=Value" of the text file that the environment variable WMI_DATA names.
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 
 namespace System.Management
 {
@@ -33,21 +32,18 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectSearcher
+    /// <summary>
+    /// Gets the instances of the class that is the query's last word
+    /// </summary>
+    public class ManagementObjectSearcher : ManagementClass
     {
-        private string query;
-
-        public ManagementObjectSearcher(string query)
+        public ManagementObjectSearcher(string query) : base(query.Substring(query.LastIndexOf(' ') + 1))
         {
-            this.query = query;
         }
 
-        /// <summary>
-        /// The instances of the class that is the query's last word
-        /// </summary>
         public ManagementObjectCollection Get()
         {
-            return new ManagementClass(query.Split(' ').Last()).GetInstances();
+            return GetInstances();
         }
     }
 
