@@ -18,12 +18,11 @@ namespace Editor
             Columns = { "hostName", "ip", "cpuID", "hardDiskID", "softwareName", { "versionNO", typeof(int) }, { "time", typeof(DateTime) } }
         };
 
-        public static ServiceHost Open(string address)
+        public static void Open(string address)
         {
             ServiceHost host = new ServiceHost(typeof(Service1));
             host.AddServiceEndpoint(typeof(Service1Soap), new BasicHttpBinding(), address);
             host.Open();
-            return host;
         }
 
         public static void Main(string[] args)
