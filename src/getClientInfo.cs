@@ -22,9 +22,8 @@ namespace Editor
             string cpuInfo = "None";
             try
             {
-                ManagementClass mc = new ManagementClass("Win32_Processor");
-                ManagementObjectCollection moc = mc.GetInstances();
-
+                using (ManagementClass mc = new ManagementClass("Win32_Processor"))
+                using (ManagementObjectCollection moc = mc.GetInstances())
                 foreach (ManagementObject mo in moc)
                 {
                     if (mo.Properties["ProcessorID"] == null)
@@ -53,8 +52,9 @@ namespace Editor
             string harddiskCValue = "None";
             try
             {
-                ManagementObjectSearcher mos = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
-                foreach (ManagementObject mo in mos.Get())
+                using (ManagementObjectSearcher mos = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia"))
+                using (ManagementObjectCollection moc = mos.Get())
+                foreach (ManagementObject mo in moc)
                 {
                     if (mo["SerialNumber"] == null)
                     {
