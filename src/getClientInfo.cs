@@ -11,9 +11,7 @@ namespace Editor
         /// </summary>
         public string GetHostName()
         {
-            string hostName = Dns.GetHostName();//本机名   
-           
-            return hostName;
+            return Dns.GetHostName();//本机名
         }
         public string GetCpuId()
         {
